@@ -81,8 +81,8 @@ namespace Windows11Debloater
 
         /// <summary>
         /// Splits the module into three parts: text before the last "#" that precedes the name,
-        /// then the function body up to the last "}" before the next "Function", then the rest
-        /// after that brace.
+        /// then the function body up to the last "}" before the next "Function" (or the last "}" of
+        /// the file for the final function), then the rest after that brace.
         /// </summary>
         public void loadFunctionScript()
         {
@@ -93,13 +93,15 @@ namespace Windows11Debloater
 
                 try
                 {     
+                    int nextFunction = sophiascript.IndexOf("Function", sophiascript.IndexOf(functionNameReadEdit) + 1);
+                    if (nextFunction < 0) nextFunction = sophiascript.Length - 1;
                     // The first occurrence of the name is used, so a name that also shows up
                     // earlier in the file selects the wrong block.
                     topSophiaModule = sophiascript.Substring(0, sophiascript.LastIndexOf("#", sophiascript.IndexOf(functionNameReadEdit)));
                     // Length is the brace position minus (hash position minus one), so the slice
                     // ends just after the closing "}".
-                    functionHolder = sophiascript.Substring(sophiascript.LastIndexOf("#", sophiascript.IndexOf(functionNameReadEdit)), sophiascript.LastIndexOf("}", sophiascript.IndexOf("Function", sophiascript.IndexOf(functionNameReadEdit)+1))-(sophiascript.LastIndexOf("#",sophiascript.IndexOf(functionNameReadEdit))-1));
-                    bottomSophiaModule = sophiascript.Substring(sophiascript.LastIndexOf("}", sophiascript.IndexOf("Function", sophiascript.IndexOf(functionNameReadEdit) + 1)));
+                    functionHolder = sophiascript.Substring(sophiascript.LastIndexOf("#", sophiascript.IndexOf(functionNameReadEdit)), sophiascript.LastIndexOf("}", nextFunction)-(sophiascript.LastIndexOf("#",sophiascript.IndexOf(functionNameReadEdit))-1));
+                    bottomSophiaModule = sophiascript.Substring(sophiascript.LastIndexOf("}", nextFunction));
                     // Drops the "}" that the holder already ends with, so it is not written twice.
                     bottomSophiaModule = bottomSophiaModule.Substring(1);
                 }
