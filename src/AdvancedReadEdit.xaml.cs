@@ -22,10 +22,7 @@ namespace Windows11Debloater
         string srereadedittitle = MainWindow.srereadedittitle;
         string functionNameReadEdit = "";
 
-        CheckBox cb = new CheckBox();
-        string s = "";
         CheckBox cbselected = new CheckBox();
-        string ps = "";
 
         /// <summary>
         /// This is the same dictionary MainWindow exposes, so a save here changes what MainWindow
@@ -57,14 +54,10 @@ namespace Windows11Debloater
         {
             foreach (KeyValuePair<CheckBox, string> nc in adcsscript)
             {
-                cb = nc.Key;
-                s = nc.Value;
-
-                if(cb.Content.ToString() == functionNameReadEdit)
+                if(nc.Key.Content.ToString() == functionNameReadEdit)
                 {
-                    cbselected = cb;
-                    ps = s;
-                    retb.Text += ps;
+                    cbselected = nc.Key;
+                    retb.Text += nc.Value;
                 }
             }
         }
@@ -83,12 +76,9 @@ namespace Windows11Debloater
 
         public void SaveButton(object sender, RoutedEventArgs e)
         {
-            string tempsavestring = "";
-            tempsavestring = retb.Text;
-            
             // If no checkbox matched, cbselected is still the placeholder created with the field,
             // and this adds a new entry under it.
-            adcsscript[cbselected] = tempsavestring;
+            adcsscript[cbselected] = retb.Text;
 
             lblreStatus.Text = sadvancedchangessavedmessage + "!";
         }
