@@ -71,10 +71,7 @@ namespace Windows11Debloater
                 return;
             }
 
-            string sophiascript = "";
-            sophiascript += topSophiaModule;
-            sophiascript += retb.Text;
-            sophiascript += bottomSophiaModule;
+            string sophiascript = topSophiaModule + retb.Text + bottomSophiaModule;
             File.WriteAllText(moduleFileName, sophiascript);
             lblreStatus.Text = srechangessavedmessage+" "+moduleFileName+"!";
         }
@@ -88,8 +85,7 @@ namespace Windows11Debloater
         {
             if (CheckFileExists(moduleFileName))
             {
-                string sophiascript = "";
-                sophiascript = File.ReadAllText(moduleFileName);
+                string sophiascript = File.ReadAllText(moduleFileName);
 
                 try
                 {     
